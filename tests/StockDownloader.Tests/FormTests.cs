@@ -1,0 +1,169 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace StockDownloader.Tests
+{
+    // Drives the forms as a user would, with the price stand-in (stubs/price_server.py) as the server.
+    public class FormTests : IDisposable
+    {
+        private readonly string exeDir = Path.GetDirectoryName(typeof(FrmMain).Assembly.Location);
+        private readonly FrmMain main = new FrmMain();
+        private readonly List<string> captions = new List<string>();
+        private FrmProgress progress;
+
+        public FormTests()
+        {
+            // The worker reports to the form's thread through this context, as under Application.Run.
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            Cleanup();
+            main.Show();
+        }
+
+        public void Dispose()
+        {
+            main.Close();
+            Cleanup();
+        }
+
+        private void Cleanup()
+        {
+            File.Delete(Path.Combine(exeDir, "stock.txt"));
+            if (Directory.Exists(Path.Combine(exeDir, "CsvArchive")))
+                Directory.Delete(Path.Combine(exeDir, "CsvArchive"), true);
+        }
+
+        private static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        // Runs press while a timer answers each message box, recording its caption, and closes the
+        // progress window once its run has ended. With stop it presses Stop as soon as it can.
+        private void Drive(Action press, DialogResult answer = DialogResult.OK, bool stop = false)
+        {
+            HashSet<Form> answered = new HashSet<Form>();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 20 };
+            timer.Tick += (sender, e) =>
+            {
+                List<Form> open = Application.OpenForms.Cast<Form>().ToList();
+                List<Form> boxes = open.Where(f => f.GetType().Name == "MessageBoxForm").ToList();
+                foreach (Form box in boxes.Where(answered.Add))
+                {
+                    captions.Add(box.Text);
+                    box.DialogResult = answer;
+                }
+                foreach (FrmProgress frm in open.OfType<FrmProgress>())
+                {
+                    progress = frm;
+                    Button btnStop = Find<Button>(frm, "BtnProgressStop");
+                    if (stop && btnStop.Enabled)
+                        btnStop.PerformClick();
+                    if (boxes.Count == 0 && Find<Button>(frm, "BtnProgressClose").Enabled)
+                        Find<Button>(frm, "BtnProgressClose").PerformClick();
+                }
+            };
+            timer.Start();
+            try { press(); }
+            finally { timer.Dispose(); }
+        }
+
+        private void Start(string stockList, DialogResult answer = DialogResult.OK, bool stop = false)
+        {
+            if (stockList != null)
+                File.WriteAllText(Path.Combine(exeDir, "stock.txt"), stockList);
+            Drive(Find<Button>(main, "BtnStartProc").PerformClick, answer, stop);
+        }
+
+        private void ClickMenu(string name)
+        {
+            ToolStripItemCollection items = Find<MenuStrip>(main, "menuStrip1").Items;
+            Drive((items[name] ?? ((ToolStripMenuItem)items["ShortcutsToolStripMenuItem"]).DropDownItems[name]).PerformClick);
+        }
+
+        private string Log
+        {
+            get { return Find<TextBox>(progress, "TxtProcLog").Text; }
+        }
+
+        [Fact]
+        public void MainWindowOpensWithLastThreeMonths()
+        {
+            Assert.Equal(DateTime.Today.AddMonths(-3), Find<DateTimePicker>(main, "DtPickStart").Value.Date);
+            Assert.Equal(DateTime.Today, Find<DateTimePicker>(main, "DtPickEnd").Value.Date);
+        }
+
+        [Fact]
+        public void StartDownloadsEachSymbolForTheChosenDates()
+        {
+            Directory.CreateDirectory(Path.Combine(exeDir, "CsvArchive"));
+            File.WriteAllText(Path.Combine(exeDir, "CsvArchive", "OLD.csv"), "");
+            // Monday 4 March to Friday 15 March 2024: ten weekdays.
+            Find<DateTimePicker>(main, "DtPickStart").Value = new DateTime(2024, 3, 4);
+            Find<DateTimePicker>(main, "DtPickEnd").Value = new DateTime(2024, 3, 15);
+
+            Start("IBM\r\nMSFT\r\n\r\nNO_SUCH\r\nAAPL\r\n");
+
+            Assert.Equal(new[] { "Overwrite?", "" }, captions);
+            string[] files = Directory.GetFiles(Path.Combine(exeDir, "CsvArchive")).Select(Path.GetFileName).OrderBy(f => f).ToArray();
+            Assert.Equal(new[] { "AAPL.csv", "IBM.csv", "MSFT.csv" }, files);
+            foreach (string symbol in new[] { "IBM", "MSFT", "AAPL" })
+            {
+                string[] lines = File.ReadAllLines(Path.Combine(exeDir, "CsvArchive", symbol + ".csv"));
+                Assert.Equal("Date,Open,High,Low,Close,Volume,Adj Close", lines[0]);
+                Assert.Equal("2024-03-15", lines[1].Split(',')[0]);
+                Assert.Equal("2024-03-04", lines.Last().Split(',')[0]);
+                Assert.Equal(11, lines.Length);
+                Assert.Contains(symbol + ".csv ... ... Done!", Log);
+            }
+            Assert.Contains("NO_SUCH.csv ... ... Parser error: ", Log);
+            Assert.Equal("4/4 processed", Find<Label>(progress, "LblProgress").Text);
+        }
+
+        [Fact]
+        public void StartWithoutStockListSaysItIsMissing()
+        {
+            Start(null);
+
+            Assert.Contains("The stock.txt file is missing", Log);
+            Assert.True(Find<Button>(progress, "BtnProgressClose").Enabled);
+        }
+
+        [Fact]
+        public void CancelOnOverwriteLeavesTheArchive()
+        {
+            Directory.CreateDirectory(Path.Combine(exeDir, "CsvArchive"));
+            File.WriteAllText(Path.Combine(exeDir, "CsvArchive", "OLD.csv"), "");
+
+            Start("IBM\r\n", DialogResult.Cancel);
+
+            Assert.Equal(new[] { "Overwrite?" }, captions);
+            Assert.Null(progress);
+            Assert.True(File.Exists(Path.Combine(exeDir, "CsvArchive", "OLD.csv")));
+        }
+
+        [Fact]
+        public void StopCancelsTheRun()
+        {
+            Start(string.Join("\r\n", Enumerable.Range(1, 40).Select(i => "S" + i)), stop: true);
+
+            Assert.Contains("Cancelling...", Log);
+            Assert.Contains("Cancelled", Log);
+        }
+
+        [Fact]
+        public void ShortcutsWarnWhenTheirFileIsMissing()
+        {
+            ClickMenu("stockDlownloadListstocktxtToolStripMenuItem");
+            ClickMenu("openDownloadedArchiveFolderToolStripMenuItem");
+
+            Assert.Equal(new[] { "Warning", "Can not find downloaded archive folder" }, captions);
+        }
+    }
+}
