@@ -85,6 +85,13 @@ namespace StockDownloader
                 Process.Start("explorer.exe", saveCsvPath);
 
             }
+            else if (mnuItem.Tag == "help")
+            {
+                MessageBox.Show("List one stock symbol per line in stock.txt next to this program " +
+                    "(Shortcuts > Configure stock list), pick From and To, and press Start. " +
+                    "The price history of each symbol is saved as SYMBOL.csv in the CsvArchive folder " +
+                    "(Shortcuts > Open downloaded archive folder).", "Help", MessageBoxButtons.OK);
+            }
         }
 
         private void LnkHome_LinkClicked_1(object sender, LinkLabelLinkClickedEventArgs e)

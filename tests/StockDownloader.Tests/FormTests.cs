@@ -165,5 +165,13 @@ namespace StockDownloader.Tests
 
             Assert.Equal(new[] { "Warning", "Can not find downloaded archive folder" }, captions);
         }
+
+        [Fact]
+        public void HelpShowsHowToUseTheProgram()
+        {
+            ClickMenu("HelpToolStripMenuItem");
+
+            Assert.Equal(new[] { "Help" }, captions);
+        }
     }
 }
