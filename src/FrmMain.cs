@@ -40,6 +40,7 @@ namespace StockDownloader
             // ShowDialog blocks, so the main form cannot start a second run while one is in
             // progress.
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void FrmMain_Load(object sender, EventArgs e)

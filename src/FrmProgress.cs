@@ -79,7 +79,14 @@ namespace StockDownloader
                 //we do the job in the background worker
                 BgWorker.RunWorkerAsync(Tuple.Create(symbols, DtStart, DtEnd, saveCsvPath));
             }
-            catch (Exception ex) { MessageBox.Show(ex.Message); }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                // The worker was not started, so the timer and buttons are reset here too.
+                TimerProc.Enabled = false;
+                BtnProgressClose.Enabled = true;
+                BtnProgressStop.Enabled = false;
+            }
             finally { if (sr != null) sr.Close(); }
         }
 

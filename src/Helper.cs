@@ -120,6 +120,9 @@ namespace StockDownloader
                 //clean up
                 if (responseStream != null)
                     responseStream.Close();
+                // Closing the response on every path frees its connection for the next request.
+                if (webResponse != null)
+                    webResponse.Close();
                 // Closing the write stream again after the close above is harmless, and this
                 // second close also covers the error paths.
                 if (writeStream != null)

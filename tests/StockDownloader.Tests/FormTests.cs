@@ -17,6 +17,8 @@ namespace StockDownloader.Tests
         private readonly FrmMain main = new FrmMain();
         private readonly List<string> captions = new List<string>();
         private FrmProgress progress;
+        private string log;
+        private string progressLabel;
 
         public FormTests()
         {
@@ -66,7 +68,12 @@ namespace StockDownloader.Tests
                     if (stop && btnStop.Enabled)
                         btnStop.PerformClick();
                     if (boxes.Count == 0 && Find<Button>(frm, "BtnProgressClose").Enabled)
+                    {
+                        // The window is disposed once closed, so what the tests read is kept first.
+                        log = Find<TextBox>(frm, "TxtProcLog").Text;
+                        progressLabel = Find<Label>(frm, "LblProgress").Text;
                         Find<Button>(frm, "BtnProgressClose").PerformClick();
+                    }
                 }
             };
             timer.Start();
@@ -85,11 +92,6 @@ namespace StockDownloader.Tests
         {
             ToolStripItemCollection items = Find<MenuStrip>(main, "menuStrip1").Items;
             Drive((items[name] ?? ((ToolStripMenuItem)items["ShortcutsToolStripMenuItem"]).DropDownItems[name]).PerformClick);
-        }
-
-        private string Log
-        {
-            get { return Find<TextBox>(progress, "TxtProcLog").Text; }
         }
 
         [Fact]
@@ -120,10 +122,10 @@ namespace StockDownloader.Tests
                 Assert.Equal("2024-03-15", lines[1].Split(',')[0]);
                 Assert.Equal("2024-03-04", lines.Last().Split(',')[0]);
                 Assert.Equal(11, lines.Length);
-                Assert.Contains(symbol + ".csv ... ... Done!", Log);
+                Assert.Contains(symbol + ".csv ... ... Done!", log);
             }
-            Assert.Contains("NO_SUCH.csv ... ... Parser error: ", Log);
-            Assert.Equal("4/4 processed", Find<Label>(progress, "LblProgress").Text);
+            Assert.Contains("NO_SUCH.csv ... ... Parser error: ", log);
+            Assert.Equal("4/4 processed", progressLabel);
         }
 
         [Fact]
@@ -131,8 +133,7 @@ namespace StockDownloader.Tests
         {
             Start(null);
 
-            Assert.Contains("The stock.txt file is missing", Log);
-            Assert.True(Find<Button>(progress, "BtnProgressClose").Enabled);
+            Assert.Contains("The stock.txt file is missing", log);
         }
 
         [Fact]
@@ -153,8 +154,8 @@ namespace StockDownloader.Tests
         {
             Start(string.Join("\r\n", Enumerable.Range(1, 40).Select(i => "S" + i)), stop: true);
 
-            Assert.Contains("Cancelling...", Log);
-            Assert.Contains("Cancelled", Log);
+            Assert.Contains("Cancelling...", log);
+            Assert.Contains("Cancelled", log);
         }
 
         [Fact]
