@@ -16,6 +16,7 @@ namespace StockDownloader.Tests
         private readonly string exeDir = Path.GetDirectoryName(typeof(FrmMain).Assembly.Location);
         private readonly FrmMain main = new FrmMain();
         private readonly List<string> captions = new List<string>();
+        private readonly WindowsFormsSynchronizationContext uiContext = new WindowsFormsSynchronizationContext();
         private FrmProgress progress;
         private string log;
         private string progressLabel;
@@ -23,7 +24,7 @@ namespace StockDownloader.Tests
         public FormTests()
         {
             // The worker reports to the form's thread through this context, as under Application.Run.
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            SynchronizationContext.SetSynchronizationContext(uiContext);
             Cleanup();
             main.Show();
         }
@@ -48,12 +49,16 @@ namespace StockDownloader.Tests
 
         // Runs press while a timer answers each message box, recording its caption, and closes the
         // progress window once its run has ended. With stop it presses Stop as soon as it can.
+        // The ticks are posted to the form's thread, where a WinForms timer could wait behind the
+        // worker's reports until the run had ended.
         private void Drive(Action press, DialogResult answer = DialogResult.OK, bool stop = false)
         {
             HashSet<Form> answered = new HashSet<Form>();
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 20 };
-            timer.Tick += (sender, e) =>
+            bool done = false;
+            SendOrPostCallback tick = state =>
             {
+                if (done)
+                    return;
                 List<Form> open = Application.OpenForms.Cast<Form>().ToList();
                 List<Form> boxes = open.Where(f => f.GetType().Name == "MessageBoxForm").ToList();
                 foreach (Form box in boxes.Where(answered.Add))
@@ -76,9 +81,11 @@ namespace StockDownloader.Tests
                     }
                 }
             };
-            timer.Start();
-            try { press(); }
-            finally { timer.Dispose(); }
+            using (new System.Threading.Timer(state => uiContext.Post(tick, null), null, 20, 20))
+            {
+                try { press(); }
+                finally { done = true; }
+            }
         }
 
         private void Start(string stockList, DialogResult answer = DialogResult.OK, bool stop = false)
@@ -152,7 +159,7 @@ namespace StockDownloader.Tests
         [Fact]
         public void StopCancelsTheRun()
         {
-            Start(string.Join("\r\n", Enumerable.Range(1, 40).Select(i => "S" + i)), stop: true);
+            Start(string.Join("\r\n", Enumerable.Range(1, 400).Select(i => "S" + i)), stop: true);
 
             Assert.Contains("Cancelling...", log);
             Assert.Contains("Cancelled", log);
