@@ -57,22 +57,22 @@ namespace StockDownloader
                 //Get a response to the request
                 webResponse = (System.Net.HttpWebResponse)webRequest.GetResponse();
                 //extract the filename we wish to save the file with
-                string httpPath = Properties.Settings.Default.SymboPrefix;
+                string symbolPrefix = Properties.Settings.Default.SymboPrefix;
                 // The file name is the URL with the prefix removed, cut at the postfix. With the
                 // default settings, symbol "IBM" leaves "IBM&a=..." after the prefix is removed,
                 // which gives "IBM.csv". If the postfix is missing, IndexOf returns -1, Substring
                 // throws ArgumentException, and that is caught below.
-                string notHttpPath = (Properties.Settings.Default.SymboPostfix);
+                string symbolPostfix = Properties.Settings.Default.SymboPostfix;
                 //remove prefix
-                string csvFileName = csvWebPath.Replace(httpPath, "");                
+                string csvFileName = csvWebPath.Replace(symbolPrefix, "");                
                 //cut off everything from the postfix on and add ".csv"
-                csvFileName = csvFileName.Substring(0, csvFileName.IndexOf(notHttpPath)) + ".csv";
+                csvFileName = csvFileName.Substring(0, csvFileName.IndexOf(symbolPostfix)) + ".csv";
 
                 //create csv file for every stock                 
                 writeStream = File.Create(saveCsvPath + "\\" + csvFileName);
                              
                 //read the response
-                Byte[] b1 = new Byte[8192];
+                Byte[] buffer = new Byte[8192];
                 responseStream = webResponse.GetResponseStream();
                 // The response is copied in 8 KB blocks until Read returns 0, which marks the end
                 // of the stream.
@@ -80,12 +80,12 @@ namespace StockDownloader
                 do
                 {
                     //fill the array with data
-                    count = responseStream.Read(b1, 0, b1.Length);
+                    count = responseStream.Read(buffer, 0, buffer.Length);
                     //make sure, we read some data
                     if (count != 0)
                     {
                         //write the data to the local file
-                        writeStream.Write(b1, 0, count);
+                        writeStream.Write(buffer, 0, count);
                     }
                 }
                 while (count > 0);
@@ -127,7 +127,7 @@ namespace StockDownloader
                 // second close also covers the error paths.
                 if (writeStream != null)
                     writeStream.Close();
-            }//fer finalyz
+            }//finally
             return resultStr;
         }// Web2Csv
     }//class Helper
