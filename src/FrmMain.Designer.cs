@@ -166,7 +166,7 @@ namespace StockDownloader
             this.LnkHome.TabStop = true;
             this.LnkHome.Text = "See updates from BrariFen.example";
             this.LnkHome.UseCompatibleTextRendering = true;
-            this.LnkHome.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.LnkHome_LinkClicked_1);
+            this.LnkHome.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.LnkHome_LinkClicked);
             // 
             // FrmMain
             // 

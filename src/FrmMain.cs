@@ -95,7 +95,7 @@ namespace StockDownloader
             }
         }
 
-        private void LnkHome_LinkClicked_1(object sender, LinkLabelLinkClickedEventArgs e)
+        private void LnkHome_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             Process.Start(Properties.Settings.Default.UrlHome);
         }
